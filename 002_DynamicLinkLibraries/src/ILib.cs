@@ -1,0 +1,9 @@
+namespace DynamicLinkLibraries
+{
+    //Interface class
+    public interface ILib
+    {
+        //function can say something
+        void say();
+    }
+}
