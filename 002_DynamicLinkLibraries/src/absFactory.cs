@@ -4,11 +4,11 @@ namespace DynamicLinkLibraries
     public abstract class absFactory
     {
         /// <summary>
-        /// Always returns null for now, so callers must check before calling say.
+        /// Returns a new Lib, the library's ILib.
         /// </summary>
         public static ILib create()
         {
-            return null;
+            return new Lib();
         }
     }
 }
